@@ -33,7 +33,7 @@ public partial class FrmAbout
     MaximizeBox = false;
     MinimizeBox = false;
     Name = "FrmAbout";
-    StartPosition = FormStartPosition.CenterParent;
+    StartPosition = FormStartPosition.CenterScreen;
     Text = "About";
     Load += new EventHandler(FrmAbout_Load);
     ResumeLayout(false);
