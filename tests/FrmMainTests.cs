@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DeadPix.Forms;
 using DevComponents.DotNetBar;
@@ -32,6 +33,13 @@ public class FrmMainTests : IDisposable
 
   private static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Single();
 
+  /// <summary>Raises a user's click or key press on the form as Windows Forms does, then checks that it closed.</summary>
+  private static void AssertClosesOn(Form form, string onEvent, EventArgs e)
+  {
+    typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { e });
+    Assert.DoesNotContain(form, Application.OpenForms.Cast<Form>());
+  }
+
   private static void AssertColorChangesByItself(Form form)
   {
     Color first = form.BackColor;
@@ -60,6 +68,7 @@ public class FrmMainTests : IDisposable
     FrmFlasher frmFlasher = Opened<FrmFlasher>();
     Assert.Equal(Color.Red, frmFlasher.BackColor);
     Assert.Equal(Screen.PrimaryScreen.Bounds, frmFlasher.Bounds);
+    AssertClosesOn(frmFlasher, "OnClick", EventArgs.Empty);
   }
 
   [Fact]
@@ -82,7 +91,9 @@ public class FrmMainTests : IDisposable
     Assert.True(sldInterval.Enabled);
     sldInterval.Value = 10;
     Find<ButtonX>("btnStartLocator").PerformClick();
-    AssertColorChangesByItself(Opened<FrmFlasher>());
+    FrmFlasher frmFlasher = Opened<FrmFlasher>();
+    AssertColorChangesByItself(frmFlasher);
+    AssertClosesOn(frmFlasher, "OnKeyDown", new KeyEventArgs(Keys.Space));
   }
 
   [Fact]
@@ -99,6 +110,9 @@ public class FrmMainTests : IDisposable
     frmMain.Menu.MenuItems.Cast<MenuItem>().Single(item => item.Text == "About").PerformClick();
     FrmAbout frmAbout = Opened<FrmAbout>();
     Application.DoEvents();
-    Assert.Contains(Application.ProductVersion, frmAbout.Controls.Find("lblProduct", false).Single().Text);
+    string version = typeof(FrmMain).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+    Assert.Contains(version, frmAbout.Controls.Find("lblProduct", false).Single().Text);
+    ((Button) frmAbout.Controls.Find("btnClose", false).Single()).PerformClick();
+    Assert.DoesNotContain(frmAbout, Application.OpenForms.Cast<Form>());
   }
 }
