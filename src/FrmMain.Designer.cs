@@ -35,7 +35,7 @@ public partial class FrmMain
   private void InitializeComponent()
   {
     components = new Container();
-    ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (FrmMain));
+    ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmMain));
     stmForm = new StyleManager(components);
     grpLocator = new GroupPanel();
     cpbCustomLocator = new ColorPickerButton();
@@ -96,7 +96,7 @@ public partial class FrmMain
     cpbCustomLocator.AutoExpandOnClick = true;
     cpbCustomLocator.ColorTable = eButtonColor.OrangeWithBackground;
     cpbCustomLocator.Enabled = false;
-    cpbCustomLocator.Image = (Image) componentResourceManager.GetObject("cpbCustomLocator.Image");
+    cpbCustomLocator.Image = (Image) resources.GetObject("cpbCustomLocator.Image");
     cpbCustomLocator.Location = new Point(99, 26);
     cpbCustomLocator.Name = "cpbCustomLocator";
     cpbCustomLocator.SelectedColorImageRectangle = new Rectangle(2, 2, 12, 12);
@@ -251,7 +251,7 @@ public partial class FrmMain
     DoubleBuffered = true;
     Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
     FormBorderStyle = FormBorderStyle.Fixed3D;
-    Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
+    Icon = (Icon) resources.GetObject("$this.Icon");
     MaximizeBox = false;
     Name = "FrmMain";
     SettingsButtonText = "About";
